@@ -177,7 +177,7 @@ namespace MergeMovies
 
         private bool ChooseSourceFolder()
         {
-            VideoFolderChooserView FolderChooser = new VideoFolderChooserView();
+            VideoFolderChooserView FolderChooser = new VideoFolderChooserView(folderBrowserDialogVideoSource.SelectedPath);
             if (FolderChooser.ShowDialog() == DialogResult.OK)
             {
                 videoSourceFolder = FolderChooser.SelectedVideoFolder;
@@ -238,6 +238,7 @@ namespace MergeMovies
 
         private void MergeMoviesMainView_Shown(object sender, EventArgs e)
         {
+            FindKathrein();
         }
     }
 }
