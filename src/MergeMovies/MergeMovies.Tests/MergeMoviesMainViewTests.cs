@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.ComponentModel;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -43,8 +44,37 @@ namespace MergeMovies.Tests
 
                 Assert.Equal(part0.Concat(part1).ToArray(), File.ReadAllBytes(destFile));
                 Assert.Equal(100, ((ProgressBar)Private.Get(view, "progressBar1")).Value);
+
+                File.WriteAllBytes(Path.Combine(movieFolder, "aufnahme0000.trp"), new byte[0]);
+                File.WriteAllBytes(Path.Combine(movieFolder, "aufnahme0001.trp"), new byte[0]);
+                File.Delete(destFile);
+                Assert.True((bool)Private.Call(view, "isValidMovieFolder", movieFolder));
+                Private.Call(view, "backgroundWorkerMergeFiles_DoWork", null, null);
+                Assert.Empty(File.ReadAllBytes(destFile));
             }
             Directory.Delete(recording, true);
+        }
+
+        [Fact]
+        public void FailedMergeShowsTheError()
+        {
+            using (MergeMoviesMainView view = new MergeMoviesMainView())
+            {
+                List<string> shown = new List<string>();
+                Timer closer = new Timer { Interval = 200 };
+                closer.Tick += (sender, e) =>
+                {
+                    foreach (Form form in Application.OpenForms.Cast<Form>().Where(form => form != view).ToList())
+                    {
+                        shown.Add(form.Text);
+                        form.Close();
+                    }
+                };
+                closer.Start();
+                Private.Call(view, "backgroundWorkerMergeFiles_RunWorkerCompleted", null, new RunWorkerCompletedEventArgs(null, new IOException("Datenträger voll"), false));
+                closer.Stop();
+                Assert.Equal(new[] { "Fehler" }, shown);
+            }
         }
 
         [Fact]

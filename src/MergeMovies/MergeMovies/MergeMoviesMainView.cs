@@ -122,7 +122,7 @@ namespace MergeMovies
 
         private int percent(long totalSize, long progress)
         {
-            long p = progress * 100 / totalSize;
+            long p = totalSize > 0 ? progress * 100 / totalSize : 100;
             int percentage = (int)(p);
             return percentage;
         }
@@ -138,22 +138,28 @@ namespace MergeMovies
              int count = 0;
              byte[] contents = new byte[1024];
              FileStream sourceStream = new FileStream(sourceFile, FileMode.OpenOrCreate, FileAccess.Read);
-             int progressbarCounter = 0;
-             while ((count = sourceStream.Read(contents, 0, 1024)) > 0)
+             try
              {
-                 destFileStream.Write(contents, 0, count);
-                 progressbarCounter++;
-                 processedSize += count;
-                 if ((progressbarCounter % 10) == 0)  
+                 int progressbarCounter = 0;
+                 while ((count = sourceStream.Read(contents, 0, 1024)) > 0)
                  {
-                     //we need to throttle the progressbar updates a little, updating too often makes
-                     //the whole thing unusably slow.
-                     backgroundWorkerMergeFiles.ReportProgress(percent(totalSize, processedSize));
+                     destFileStream.Write(contents, 0, count);
+                     progressbarCounter++;
+                     processedSize += count;
+                     if ((progressbarCounter % 10) == 0)  
+                     {
+                         //we need to throttle the progressbar updates a little, updating too often makes
+                         //the whole thing unusably slow.
+                         backgroundWorkerMergeFiles.ReportProgress(percent(totalSize, processedSize));
+                     }
                  }
+                 backgroundWorkerMergeFiles.ReportProgress(percent(totalSize, processedSize));
              }
-             backgroundWorkerMergeFiles.ReportProgress(percent(totalSize, processedSize));
-             sourceStream.Close();
-             destFileStream.Close();
+             finally
+             {
+                 sourceStream.Close();
+                 destFileStream.Close();
+             }
         }
     
         private bool isValidMovieFolder(string moviefolder)
@@ -228,6 +234,10 @@ namespace MergeMovies
         private void backgroundWorkerMergeFiles_RunWorkerCompleted(object sender, System.ComponentModel.RunWorkerCompletedEventArgs e)
         {
             EnableGUI();
+            if (e.Error != null)
+            {
+                MessageBox.Show("Fehler beim Zusammenfügen der Filmdateien, die Zieldatei ist unvollständig:\n" + e.Error.Message, "Fehler", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
         }
 
         private void buttonInfo_Click(object sender, EventArgs e)
