@@ -123,8 +123,7 @@ namespace MergeMovies
         private int percent(long totalSize, long progress)
         {
             long p = totalSize > 0 ? progress * 100 / totalSize : 100;
-            int percentage = (int)(p);
-            return percentage;
+            return (int)p;
         }
 
         private void processFile(string sourceFile)
